@@ -41,7 +41,7 @@ public class GameTests
         GameObject creator = new GameObject { tag = "Creator" };
         creator.AddComponent<Obstacle>().j = 1;
         spawner.SendMessage("OnTriggerEnter2D", creator.AddComponent<Collider2D>());
-        // Another tag builds nothing, so needs no generator
+        // Another tag builds nothing: this spawner has no generator
         Meet<LineSpawner>("Trig", false);
         Obstacle first = levelGenerator.transform.GetChild(0).GetComponent<Obstacle>();
         Obstacle second = levelGenerator.transform.GetChild(1).GetComponent<Obstacle>();
