@@ -49,22 +49,18 @@ public class SaveLoadManager : MonoBehaviour
 
     public static int getAdminRights()
     {
-        return PlayerPrefs.GetInt("admRights", 12);;
+        return PlayerPrefs.GetInt("admRights", 12);
     }
 
     public static bool isAdmin()
     {
         // Only an exact stored 55 counts; the default of 12 keeps a fresh install non-admin.
         return getAdminRights() == 55;
-        
     }
 
     public static void setLevelCycle(int i)
     {
-        
         PlayerPrefs.SetInt("levelCycle", i);
-        
-        
     }
 
     public static int getLevelCycle()
